@@ -1,0 +1,14 @@
+public static class Constants
+{
+    public enum Scenes
+    {
+        Menu,
+        Game
+    }
+
+    public enum MenuState
+    {
+        None,
+        Main
+    }
+}
