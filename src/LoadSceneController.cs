@@ -29,8 +29,8 @@ public class LoadSceneController : MonoBehaviour
         }
         var assetLoadRequest = myLoadedAssetBundle.LoadAssetAsync<GameObject>("unity_builtin_extra");
         yield return assetLoadRequest;
-        GameObject prefab1 = assetLoadRequest.asset as GameObject;
-        GameObject.Instantiate(prefab1);
+        GameObject prefab = assetLoadRequest.asset as GameObject;
+        GameObject.Instantiate(prefab);
         // Unload(false) frees the bundle but keeps the instantiated object and the assets it
         // already loaded.
         myLoadedAssetBundle.Unload(false);
